@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using Newtonsoft.Json;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Chrome;
@@ -10,6 +11,7 @@ using OpenQA.Selenium.Firefox;
 using OpenQA.Selenium.Interactions;
 using OpenQA.Selenium.IE;
 using OpenQA.Selenium.Support.UI;
+using Keys = OpenQA.Selenium.Keys;
 
 namespace WeldeZa
 {
@@ -223,7 +225,7 @@ namespace WeldeZa
                                         }
                                         try
                                         {
-                                            var basic_elemnt = Driver.FindElement(By.Id(""));
+                                            var basic_elemnt = Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlotherstate"));
                                             SelectElement ses = new SelectElement(basic_elemnt);
                                             Thread.Sleep(1500);
                                             ses.SelectByText(listResult[0].Cust_State.ToString(), false);
@@ -550,7 +552,7 @@ namespace WeldeZa
                                         }
                                         try
                                         {
-                                            var basic_elemnt = Driver.FindElement(By.Id(""));
+                                            var basic_elemnt = Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlotherstate"));
                                             SelectElement ses = new SelectElement(basic_elemnt);
                                             Thread.Sleep(1500);
                                             ses.SelectByText(listResult[0].Cust_State.ToString(), false);
@@ -878,7 +880,7 @@ namespace WeldeZa
                                         }
                                         try
                                         {
-                                            var basic_elemnt = Driver.FindElement(By.Id(""));
+                                            var basic_elemnt = Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlotherstate"));
                                             SelectElement ses = new SelectElement(basic_elemnt);
                                             Thread.Sleep(1500);
                                             ses.SelectByText(listResult[0].Cust_State.ToString(), false);
@@ -1204,7 +1206,7 @@ namespace WeldeZa
                                         }
                                         try
                                         {
-                                            var basic_elemnt = Driver.FindElement(By.Id(""));
+                                            var basic_elemnt = Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlotherstate"));
                                             SelectElement ses = new SelectElement(basic_elemnt);
                                             Thread.Sleep(1500);
                                             ses.SelectByText(listResult[0].Cust_State.ToString(), false);
@@ -1504,7 +1506,7 @@ namespace WeldeZa
                                         Thread.Sleep(2000);
                                         IsElementPresent("ContentPlaceHolder1_cnt_chkotherstate", Driver).Click();
                                         Thread.Sleep(3000);
-                                        var basic_elemnt = Driver.FindElement(By.Id(""));
+                                        var basic_elemnt = Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlotherstate"));
                                         SelectElement ses = new SelectElement(basic_elemnt);
 
                                         Thread.Sleep(1000);
@@ -1733,7 +1735,7 @@ namespace WeldeZa
                                         Thread.Sleep(2000);
                                         IsElementPresent("ContentPlaceHolder1_cnt_chkotherstate", Driver).Click();
                                         Thread.Sleep(3000);
-                                        var basic_elemnt = Driver.FindElement(By.Id(""));
+                                        var basic_elemnt = Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlotherstate"));
                                         SelectElement ses = new SelectElement(basic_elemnt);
 
                                         Thread.Sleep(1000);
@@ -1961,7 +1963,7 @@ namespace WeldeZa
                                         IsElementPresent("ContentPlaceHolder1_cnt_chkotherstate", Driver).Click();
                                         Thread.Sleep(3000);
 
-                                        var basic_elemnt = Driver.FindElement(By.Id(""));
+                                        var basic_elemnt = Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlotherstate"));
                                         SelectElement ses = new SelectElement(basic_elemnt);
                                         Thread.Sleep(1000);
                                         ses.SelectByText(listResult[0].Cust_State.ToString(), false);
@@ -2185,7 +2187,7 @@ namespace WeldeZa
                                         Thread.Sleep(2000);
                                         IsElementPresent("ContentPlaceHolder1_cnt_chkotherstate", Driver).Click();
                                         Thread.Sleep(3000);
-                                        var basic_elemnt = Driver.FindElement(By.Id(""));
+                                        var basic_elemnt = Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlotherstate"));
                                         SelectElement ses = new SelectElement(basic_elemnt);
 
                                         Thread.Sleep(1000);
@@ -2989,5 +2991,55 @@ namespace WeldeZa
         }
 
         #endregion
+
+        string DataSource, InitialCatalog, UserId, UserPass;
+        int LeaseId;
+
+        private void Setting_Load(object sender, EventArgs e)
+        {
+            setDbSetting();
+            tb_DbSource.Text = DataSource;
+            tb_DbName.Text = InitialCatalog;
+            tb_DbUsername.Text = UserId;
+            tb_DbPassword.Text = UserPass;
+            tb_LeaseId.Text = LeaseId.ToString();
+        }
+
+        private void btn_Save_Click(object sender, EventArgs e)
+        {
+            XmlTextWriter textWriter = new XmlTextWriter("Settings.xml", null);
+            textWriter.WriteStartDocument();
+            textWriter.WriteStartElement("Settings");
+            textWriter.WriteElementString("Source", Encrypt(tb_DbSource.Text, "PLACEHOLDER_KEY1"));
+            textWriter.WriteElementString("Catalog", Encrypt(tb_DbName.Text, "PLACEHOLDER_KEY1"));
+            textWriter.WriteElementString("UId", Encrypt(tb_DbUsername.Text, "PLACEHOLDER_KEY1"));
+            textWriter.WriteElementString("Pass", Encrypt(tb_DbPassword.Text, "PLACEHOLDER_KEY1"));
+            textWriter.WriteElementString("LeaseId", Encrypt(tb_LeaseId.Text, "PLACEHOLDER_KEY1"));
+            textWriter.WriteEndElement();
+            textWriter.WriteEndDocument();
+            textWriter.Close();
+        }
+
+        private void btn_Start_Click(object sender, EventArgs e)
+        {
+            timer1.Enabled = true;
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            if (cb_Rajasthan.Checked)
+            {
+                GetGovDcDataandUpdateForRajasthan();
+            }
+            else
+            {
+                GetGovDcDataandUpdate();
+            }
+        }
+
+        private IWebElement IsElementPresent(string id, IWebDriver driver)
+        {
+            return new WebDriverWait(driver, TimeSpan.FromSeconds(10)).Until(d => d.FindElement(By.Id(id)));
+        }
     }
 }
