@@ -5,7 +5,8 @@ Usage: server.py PORT DATA.json  (listens on 127.0.0.1:PORT)
 - GET /api/GetGovRoyaltyData.ashx: apiname=GovRoyaltyData lists the pending passes of a lease and type,
   apiname=Update&Id=N marks pass N done; both check the data file's API account (HTTP 401 otherwise).
 - /mines/...: login, notices, lease dashboard and the two pass forms, with the element ids the program uses.
-- /sso/...: SSO login, applications, the menu and the eRawanna page.
+- /sso/...: SSO login (a second login of an SSO ID asks to close its open session), applications, the menu
+  and the eRawanna page.
 - Every field a browser fills is posted back to POST /stub/field; GET /stub/values shows the last value of
   each field and the ids of the passes marked done, so a run can be read back.
 """
@@ -17,7 +18,7 @@ from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 
 DATA = json.load(open(sys.argv[2]))
 ACCOUNT = DATA["portal"]
-DONE, FIELDS = [], {}
+DONE, FIELDS, SESSIONS = [], {}, set()  # SESSIONS: the SSO IDs logged in
 
 # posts every change of a field back to the server, in order
 READ_BACK = """<script>
@@ -86,6 +87,16 @@ def menu(button, link, href):
             % (P, button, link, href, link))
 
 
+def sso_login(user="", open_session=False):
+    """The SSO login page; for an account whose session is open elsewhere it asks for a new session."""
+    prompt = ('This SSO ID is logged in elsewhere. <label><input type="checkbox" id="cpBody_cbx_newsession" '
+              'name="newsession"> Close it and start a new session</label><br>' if open_session else '')
+    return page('<form method="post">%sSSO ID <input id="cpBody_txt_Data1" name="user" value="%s"><br>'
+                'Password <input type="password" id="cpBody_txt_Data2" name="password"><br>'
+                'Captcha <input id="cpBody_ssoCaptcha_txtCaptcha"><br>'
+                '<input type="submit" id="cpBody_btn_LDAPLogin" value="Login"></form>' % (prompt, html.escape(user)))
+
+
 class Handler(BaseHTTPRequestHandler):
     protocol_version = "HTTP/1.1"
 
@@ -119,11 +130,7 @@ class Handler(BaseHTTPRequestHandler):
                 'Mobile <input id="MobileNumber" name="mobile"><br>Captcha <input id="txtCaptcha"><br>'
                 '<input type="submit" id="LoginButton" value="Login"></form>'))
         if path == "/sso/login":
-            return self.send(200, page(
-                '<form method="post">SSO ID <input id="cpBody_txt_Data1" name="user"><br>'
-                'Password <input type="password" id="cpBody_txt_Data2" name="password"><br>'
-                'Captcha <input id="cpBody_ssoCaptcha_txtCaptcha"><br>'
-                '<input type="submit" id="cpBody_btn_LDAPLogin" value="Login"></form>'))
+            return self.send(200, sso_login())
         if not self.logged_in():
             return self.send(302, "", location="login")
         if path == "/mines/home":
@@ -162,6 +169,10 @@ class Handler(BaseHTTPRequestHandler):
                 ok = ok and form.get("mobile") == ACCOUNT["mobile"]
             if not ok:
                 return self.do_GET()
+            if path == "/sso/login":
+                if form["user"] in SESSIONS and form.get("newsession") != "on":
+                    return self.send(200, sso_login(form["user"], True))
+                SESSIONS.add(form["user"])
             FIELDS.clear()
             return self.send(302, "", location="home" if path == "/mines/login" else "apps",
                              cookie=ACCOUNT["username"])

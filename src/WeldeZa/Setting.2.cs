@@ -89,7 +89,7 @@ namespace WeldeZa
                             }
                             try
                             {
-                                var result = chromeDriverForLogin.FindElement(By.Id(""));
+                                var result = chromeDriverForLogin.FindElement(By.Id("cpBody_cbx_newsession"));
                                 if (result != null)
                                 {
                                     Actions actionsss = new Actions(chromeDriverForLogin);
@@ -145,6 +145,7 @@ namespace WeldeZa
                             catch (Exception)
                             {
                                 Thread.Sleep(3000);
+                                throw;
                             }
                             try
                             {
@@ -168,6 +169,7 @@ namespace WeldeZa
                             catch (Exception)
                             {
                                 Thread.Sleep(3000);
+                                throw;
                             }
 
 
@@ -227,7 +229,7 @@ namespace WeldeZa
                             }
                             try
                             {
-                                var result = chromeDriverForLogin.FindElement(By.Id(""));
+                                var result = chromeDriverForLogin.FindElement(By.Id("cpBody_cbx_newsession"));
                                 if (result != null)
                                 {
                                     Actions actionsss = new Actions(chromeDriverForLogin);
@@ -283,6 +285,7 @@ namespace WeldeZa
                             catch (Exception)
                             {
                                 Thread.Sleep(3000);
+                                throw;
                             }
                             try
                             {
@@ -307,6 +310,7 @@ namespace WeldeZa
                             catch (Exception)
                             {
                                 Thread.Sleep(3000);
+                                throw;
                             }
 
 
@@ -366,7 +370,7 @@ namespace WeldeZa
                             }
                             try
                             {
-                                var result = chromeDriverForLogin.FindElement(By.Id(""));
+                                var result = chromeDriverForLogin.FindElement(By.Id("cpBody_cbx_newsession"));
                                 if (result != null)
                                 {
                                     Actions actionsss = new Actions(chromeDriverForLogin);
@@ -422,6 +426,7 @@ namespace WeldeZa
                             catch (Exception)
                             {
                                 Thread.Sleep(3000);
+                                throw;
                             }
                             try
                             {
@@ -445,6 +450,7 @@ namespace WeldeZa
                             catch (Exception)
                             {
                                 Thread.Sleep(3000);
+                                throw;
                             }
 
 
@@ -504,7 +510,7 @@ namespace WeldeZa
                             }
                             try
                             {
-                                var result = chromeDriverForLogin.FindElement(By.Id(""));
+                                var result = chromeDriverForLogin.FindElement(By.Id("cpBody_cbx_newsession"));
                                 if (result != null)
                                 {
                                     Actions actionsss = new Actions(chromeDriverForLogin);
@@ -560,6 +566,7 @@ namespace WeldeZa
                             catch (Exception)
                             {
                                 Thread.Sleep(3000);
+                                throw;
                             }
                             try
                             {
@@ -583,6 +590,7 @@ namespace WeldeZa
                             catch (Exception)
                             {
                                 Thread.Sleep(3000);
+                                throw;
                             }
 
 
@@ -632,11 +640,12 @@ namespace WeldeZa
         }
         public void setDbSetting()
         {
+            XmlTextReader textReader = null;
             try
             {
                 if (System.IO.File.Exists("Settings.xml"))
                 {
-                    XmlTextReader textReader = new XmlTextReader("Settings.xml");
+                    textReader = new XmlTextReader("Settings.xml");
                     textReader.XmlResolver = null;
 
                     // Read until end of file
@@ -678,12 +687,17 @@ namespace WeldeZa
                             }
                         }
                     }
-                    textReader.Close();
                 }
             }
             catch (Exception ex)
             {
+                l_ErrorMsg.Visible = true;
                 l_ErrorMsg.Text = ex.Message.ToString();
+            }
+            finally
+            {
+                if (textReader != null)
+                    textReader.Close();
             }
         }
     }

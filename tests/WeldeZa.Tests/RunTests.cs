@@ -1,3 +1,4 @@
+using System.Collections.Specialized;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
@@ -40,6 +41,19 @@ namespace WeldeZa.Tests
         }
 
         [Fact]
+        public void QlMlPassToAnotherStateGetsItsState()
+        {
+            using (var run = new Run())
+            {
+                run.Set("tb_LeaseId", "43");
+                Assert.True(run.Start(2), run["l_ErrorMsg"].Text);
+                Assert.Equal("Rajasthan", run.Field(P + "ddlotherstate"));
+                Assert.Equal("Jaipur", run.Field(P + "ddlotherstatedistrict"));
+                Assert.Equal("Amber", run.Field(P + "ddlotherstatetaluka"));
+            }
+        }
+
+        [Fact]
         public void AtrPassWeightHasTwoDecimals()
         {
             using (var run = new Run())
@@ -52,17 +66,46 @@ namespace WeldeZa.Tests
             }
         }
 
+        static Run Rajasthan()
+        {
+            var run = new Run();
+            ((CheckBox)run["cb_Rajasthan"]).Checked = true;
+            run.Set("tb_LeaseId", "7");
+            run.Set("tb_Url", run.Address + "/sso/login");
+            return run;
+        }
+
         [Fact]
         public void RajasthanPassIsFilledOnERawanna()
         {
-            using (var run = new Run())
+            using (var run = Rajasthan())
             {
-                ((CheckBox)run["cb_Rajasthan"]).Checked = true;
-                run.Set("tb_LeaseId", "7");
-                run.Set("tb_Url", run.Address + "/sso/login");
                 Assert.True(run.Start(7), run["l_ErrorMsg"].Text);
                 Assert.Equal("RJ14GA4321", run.Field("txtVehicleNo"));
                 Assert.Equal("27.40", run.Field("netWeight"));
+            }
+        }
+
+        [Fact]
+        public void RajasthanLoginWithTheSessionOpenElsewhereStartsANewSession()
+        {
+            using (var run = Rajasthan())
+            {
+                new WebClient().UploadValues(run.Address + "/sso/login", new NameValueCollection { { "user", "minesuser" }, { "password", "minespass" } });
+                Assert.True(run.Start(7), run["l_ErrorMsg"].Text);
+                Assert.Equal("RJ14GA4321", run.Field("txtVehicleNo"));
+                Assert.Equal("27.40", run.Field("netWeight"));
+            }
+        }
+
+        [Fact]
+        public void RajasthanPassWhoseSsoLoginFailsShowsTheErrorAndStaysPending()
+        {
+            using (var run = Rajasthan())
+            {
+                run.Set("tb_Password", "wrong");
+                Assert.False(run.Start(7));
+                Assert.True(run["l_ErrorMsg"].Visible);
             }
         }
 
