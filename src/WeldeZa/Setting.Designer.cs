@@ -34,14 +34,14 @@ namespace WeldeZa
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.l_DbSource = new System.Windows.Forms.Label();
-            this.tb_DbSource = new System.Windows.Forms.TextBox();
-            this.l_DbName = new System.Windows.Forms.Label();
-            this.tb_DbName = new System.Windows.Forms.TextBox();
-            this.l_DbUsername = new System.Windows.Forms.Label();
-            this.tb_DbUsername = new System.Windows.Forms.TextBox();
-            this.l_DbPassword = new System.Windows.Forms.Label();
-            this.tb_DbPassword = new System.Windows.Forms.TextBox();
+            this.l_ApiAddress = new System.Windows.Forms.Label();
+            this.tb_ApiAddress = new System.Windows.Forms.TextBox();
+            this.l_ApiUserName = new System.Windows.Forms.Label();
+            this.tb_ApiUserName = new System.Windows.Forms.TextBox();
+            this.l_ApiPassword = new System.Windows.Forms.Label();
+            this.tb_ApiPassword = new System.Windows.Forms.TextBox();
+            this.l_ApiAuthPassword = new System.Windows.Forms.Label();
+            this.tb_ApiAuthPassword = new System.Windows.Forms.TextBox();
             this.l_LeaseId = new System.Windows.Forms.Label();
             this.tb_LeaseId = new System.Windows.Forms.TextBox();
             this.l_Url = new System.Windows.Forms.Label();
@@ -73,69 +73,69 @@ namespace WeldeZa
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
-            // l_DbSource
+            // l_ApiAddress
             // 
-            this.l_DbSource.AutoSize = true;
-            this.l_DbSource.Location = new System.Drawing.Point(12, 15);
-            this.l_DbSource.Name = "l_DbSource";
-            this.l_DbSource.Size = new System.Drawing.Size(130, 13);
-            this.l_DbSource.TabIndex = 0;
-            this.l_DbSource.Text = "API Address";
+            this.l_ApiAddress.AutoSize = true;
+            this.l_ApiAddress.Location = new System.Drawing.Point(12, 15);
+            this.l_ApiAddress.Name = "l_ApiAddress";
+            this.l_ApiAddress.Size = new System.Drawing.Size(130, 13);
+            this.l_ApiAddress.TabIndex = 0;
+            this.l_ApiAddress.Text = "API Address";
             // 
-            // tb_DbSource
+            // tb_ApiAddress
             // 
-            this.tb_DbSource.Location = new System.Drawing.Point(150, 12);
-            this.tb_DbSource.Name = "tb_DbSource";
-            this.tb_DbSource.Size = new System.Drawing.Size(300, 21);
-            this.tb_DbSource.TabIndex = 1;
+            this.tb_ApiAddress.Location = new System.Drawing.Point(150, 12);
+            this.tb_ApiAddress.Name = "tb_ApiAddress";
+            this.tb_ApiAddress.Size = new System.Drawing.Size(300, 21);
+            this.tb_ApiAddress.TabIndex = 1;
             // 
-            // l_DbName
+            // l_ApiUserName
             // 
-            this.l_DbName.AutoSize = true;
-            this.l_DbName.Location = new System.Drawing.Point(12, 42);
-            this.l_DbName.Name = "l_DbName";
-            this.l_DbName.Size = new System.Drawing.Size(130, 13);
-            this.l_DbName.TabIndex = 2;
-            this.l_DbName.Text = "API User Name";
+            this.l_ApiUserName.AutoSize = true;
+            this.l_ApiUserName.Location = new System.Drawing.Point(12, 42);
+            this.l_ApiUserName.Name = "l_ApiUserName";
+            this.l_ApiUserName.Size = new System.Drawing.Size(130, 13);
+            this.l_ApiUserName.TabIndex = 2;
+            this.l_ApiUserName.Text = "API User Name";
             // 
-            // tb_DbName
+            // tb_ApiUserName
             // 
-            this.tb_DbName.Location = new System.Drawing.Point(150, 39);
-            this.tb_DbName.Name = "tb_DbName";
-            this.tb_DbName.Size = new System.Drawing.Size(300, 21);
-            this.tb_DbName.TabIndex = 3;
+            this.tb_ApiUserName.Location = new System.Drawing.Point(150, 39);
+            this.tb_ApiUserName.Name = "tb_ApiUserName";
+            this.tb_ApiUserName.Size = new System.Drawing.Size(300, 21);
+            this.tb_ApiUserName.TabIndex = 3;
             // 
-            // l_DbUsername
+            // l_ApiPassword
             // 
-            this.l_DbUsername.AutoSize = true;
-            this.l_DbUsername.Location = new System.Drawing.Point(12, 69);
-            this.l_DbUsername.Name = "l_DbUsername";
-            this.l_DbUsername.Size = new System.Drawing.Size(130, 13);
-            this.l_DbUsername.TabIndex = 4;
-            this.l_DbUsername.Text = "API Password";
+            this.l_ApiPassword.AutoSize = true;
+            this.l_ApiPassword.Location = new System.Drawing.Point(12, 69);
+            this.l_ApiPassword.Name = "l_ApiPassword";
+            this.l_ApiPassword.Size = new System.Drawing.Size(130, 13);
+            this.l_ApiPassword.TabIndex = 4;
+            this.l_ApiPassword.Text = "API Password";
             // 
-            // tb_DbUsername
+            // tb_ApiPassword
             // 
-            this.tb_DbUsername.Location = new System.Drawing.Point(150, 66);
-            this.tb_DbUsername.Name = "tb_DbUsername";
-            this.tb_DbUsername.Size = new System.Drawing.Size(300, 21);
-            this.tb_DbUsername.TabIndex = 5;
+            this.tb_ApiPassword.Location = new System.Drawing.Point(150, 66);
+            this.tb_ApiPassword.Name = "tb_ApiPassword";
+            this.tb_ApiPassword.Size = new System.Drawing.Size(300, 21);
+            this.tb_ApiPassword.TabIndex = 5;
             // 
-            // l_DbPassword
+            // l_ApiAuthPassword
             // 
-            this.l_DbPassword.AutoSize = true;
-            this.l_DbPassword.Location = new System.Drawing.Point(12, 96);
-            this.l_DbPassword.Name = "l_DbPassword";
-            this.l_DbPassword.Size = new System.Drawing.Size(130, 13);
-            this.l_DbPassword.TabIndex = 6;
-            this.l_DbPassword.Text = "API Auth Password";
+            this.l_ApiAuthPassword.AutoSize = true;
+            this.l_ApiAuthPassword.Location = new System.Drawing.Point(12, 96);
+            this.l_ApiAuthPassword.Name = "l_ApiAuthPassword";
+            this.l_ApiAuthPassword.Size = new System.Drawing.Size(130, 13);
+            this.l_ApiAuthPassword.TabIndex = 6;
+            this.l_ApiAuthPassword.Text = "API Auth Password";
             // 
-            // tb_DbPassword
+            // tb_ApiAuthPassword
             // 
-            this.tb_DbPassword.Location = new System.Drawing.Point(150, 93);
-            this.tb_DbPassword.Name = "tb_DbPassword";
-            this.tb_DbPassword.Size = new System.Drawing.Size(300, 21);
-            this.tb_DbPassword.TabIndex = 7;
+            this.tb_ApiAuthPassword.Location = new System.Drawing.Point(150, 93);
+            this.tb_ApiAuthPassword.Name = "tb_ApiAuthPassword";
+            this.tb_ApiAuthPassword.Size = new System.Drawing.Size(300, 21);
+            this.tb_ApiAuthPassword.TabIndex = 7;
             // 
             // l_LeaseId
             // 
@@ -444,14 +444,14 @@ namespace WeldeZa
             this.Controls.Add(this.l_Url);
             this.Controls.Add(this.tb_LeaseId);
             this.Controls.Add(this.l_LeaseId);
-            this.Controls.Add(this.tb_DbPassword);
-            this.Controls.Add(this.l_DbPassword);
-            this.Controls.Add(this.tb_DbUsername);
-            this.Controls.Add(this.l_DbUsername);
-            this.Controls.Add(this.tb_DbName);
-            this.Controls.Add(this.l_DbName);
-            this.Controls.Add(this.tb_DbSource);
-            this.Controls.Add(this.l_DbSource);
+            this.Controls.Add(this.tb_ApiAuthPassword);
+            this.Controls.Add(this.l_ApiAuthPassword);
+            this.Controls.Add(this.tb_ApiPassword);
+            this.Controls.Add(this.l_ApiPassword);
+            this.Controls.Add(this.tb_ApiUserName);
+            this.Controls.Add(this.l_ApiUserName);
+            this.Controls.Add(this.tb_ApiAddress);
+            this.Controls.Add(this.l_ApiAddress);
             this.Name = "Setting";
             this.Text = "Setting";
             this.Load += new System.EventHandler(this.Setting_Load);
@@ -462,14 +462,14 @@ namespace WeldeZa
 
         #endregion
 
-        private System.Windows.Forms.Label l_DbSource;
-        private System.Windows.Forms.TextBox tb_DbSource;
-        private System.Windows.Forms.Label l_DbName;
-        private System.Windows.Forms.TextBox tb_DbName;
-        private System.Windows.Forms.Label l_DbUsername;
-        private System.Windows.Forms.TextBox tb_DbUsername;
-        private System.Windows.Forms.Label l_DbPassword;
-        private System.Windows.Forms.TextBox tb_DbPassword;
+        private System.Windows.Forms.Label l_ApiAddress;
+        private System.Windows.Forms.TextBox tb_ApiAddress;
+        private System.Windows.Forms.Label l_ApiUserName;
+        private System.Windows.Forms.TextBox tb_ApiUserName;
+        private System.Windows.Forms.Label l_ApiPassword;
+        private System.Windows.Forms.TextBox tb_ApiPassword;
+        private System.Windows.Forms.Label l_ApiAuthPassword;
+        private System.Windows.Forms.TextBox tb_ApiAuthPassword;
         private System.Windows.Forms.Label l_LeaseId;
         private System.Windows.Forms.TextBox tb_LeaseId;
         private System.Windows.Forms.Label l_Url;

@@ -26,9 +26,9 @@ namespace WeldeZa
         {
             try
             {
-                setDbSetting();
+                setApiSetting();
                 string sQueryName = "GovRoyaltyData";
-                string output = tb_DbSource.Text.ToString() + "/api/GetGovRoyaltyData.ashx?apiname=" + sQueryName + "&USERNAME=" + tb_DbName.Text.ToString() + "&PASSWORD=" + tb_DbUsername.Text.ToString() + "&AUTHPASSWORD=" + tb_DbPassword.Text.ToString() + "&LeaId=" + tb_LeaseId.Text.ToString() + "&Type=" + comboBox3.SelectedItem.ToString();
+                string output = tb_ApiAddress.Text.ToString() + "/api/GetGovRoyaltyData.ashx?apiname=" + sQueryName + "&USERNAME=" + tb_ApiUserName.Text.ToString() + "&PASSWORD=" + tb_ApiPassword.Text.ToString() + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text.ToString() + "&LeaId=" + tb_LeaseId.Text.ToString() + "&Type=" + comboBox3.SelectedItem.ToString();
                 WebClient wc = new WebClient();
                 string str = wc.DownloadString(output);
                 if (str != string.Empty)
@@ -175,7 +175,7 @@ namespace WeldeZa
 
 
 
-                            string outputUpdate = tb_DbSource.Text.ToString() + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" + tb_DbName.Text.ToString() + "&PASSWORD=" + tb_DbUsername.Text.ToString() + "&AUTHPASSWORD=" + tb_DbPassword.Text.ToString() + "&LeaId=" + tb_LeaseId.Text.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + datum[0].GDCP_Id.ToString();
+                            string outputUpdate = tb_ApiAddress.Text.ToString() + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" + tb_ApiUserName.Text.ToString() + "&PASSWORD=" + tb_ApiPassword.Text.ToString() + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text.ToString() + "&LeaId=" + tb_LeaseId.Text.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + datum[0].GDCP_Id.ToString();
                             string x = wc.DownloadString(outputUpdate);
                         }
                         else if (comboBox2.SelectedItem.ToString() == "internet explore")
@@ -316,7 +316,7 @@ namespace WeldeZa
 
 
 
-                            string outputUpdate = tb_DbSource.Text.ToString() + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" + tb_DbName.Text.ToString() + "&PASSWORD=" + tb_DbUsername.Text.ToString() + "&AUTHPASSWORD=" + tb_DbPassword.Text.ToString() + "&LeaId=" + tb_LeaseId.Text.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + datum[0].GDCP_Id.ToString();
+                            string outputUpdate = tb_ApiAddress.Text.ToString() + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" + tb_ApiUserName.Text.ToString() + "&PASSWORD=" + tb_ApiPassword.Text.ToString() + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text.ToString() + "&LeaId=" + tb_LeaseId.Text.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + datum[0].GDCP_Id.ToString();
                             string x = wc.DownloadString(outputUpdate);
                         }
                         else if (comboBox2.SelectedItem.ToString() == "mozilla firefox")
@@ -456,7 +456,7 @@ namespace WeldeZa
 
 
 
-                            string outputUpdate = tb_DbSource.Text.ToString() + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" + tb_DbName.Text.ToString() + "&PASSWORD=" + tb_DbUsername.Text.ToString() + "&AUTHPASSWORD=" + tb_DbPassword.Text.ToString() + "&LeaId=" + tb_LeaseId.Text.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + datum[0].GDCP_Id.ToString();
+                            string outputUpdate = tb_ApiAddress.Text.ToString() + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" + tb_ApiUserName.Text.ToString() + "&PASSWORD=" + tb_ApiPassword.Text.ToString() + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text.ToString() + "&LeaId=" + tb_LeaseId.Text.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + datum[0].GDCP_Id.ToString();
                             string x = wc.DownloadString(outputUpdate);
                         }
                         else if (comboBox2.SelectedItem.ToString() == "Microsoft Edge")
@@ -596,7 +596,7 @@ namespace WeldeZa
 
 
 
-                            string outputUpdate = tb_DbSource.Text.ToString() + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" + tb_DbName.Text.ToString() + "&PASSWORD=" + tb_DbUsername.Text.ToString() + "&AUTHPASSWORD=" + tb_DbPassword.Text.ToString() + "&LeaId=" + tb_LeaseId.Text.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + datum[0].GDCP_Id.ToString();
+                            string outputUpdate = tb_ApiAddress.Text.ToString() + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" + tb_ApiUserName.Text.ToString() + "&PASSWORD=" + tb_ApiPassword.Text.ToString() + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text.ToString() + "&LeaId=" + tb_LeaseId.Text.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + datum[0].GDCP_Id.ToString();
                             string x = wc.DownloadString(outputUpdate);
                         }
 
@@ -638,7 +638,7 @@ namespace WeldeZa
             tripleDES.Clear();
             return UTF8Encoding.UTF8.GetString(resultArray);
         }
-        public void setDbSetting()
+        public void setApiSetting()
         {
             XmlTextReader textReader = null;
             try
@@ -664,16 +664,16 @@ namespace WeldeZa
                             switch (TagName)
                             {
                                 case "Source":
-                                    DataSource = Decrypt(textReader.Value, "PLACEHOLDER_KEY1");
+                                    ApiAddress = Decrypt(textReader.Value, "PLACEHOLDER_KEY1");
                                     break;
                                 case "Catalog":
-                                    InitialCatalog = Decrypt(textReader.Value, "PLACEHOLDER_KEY1");
+                                    ApiUserName = Decrypt(textReader.Value, "PLACEHOLDER_KEY1");
                                     break;
                                 case "UId":
-                                    UserId = Decrypt(textReader.Value, "PLACEHOLDER_KEY1");
+                                    ApiPassword = Decrypt(textReader.Value, "PLACEHOLDER_KEY1");
                                     break;
                                 case "Pass":
-                                    UserPass = Decrypt(textReader.Value, "PLACEHOLDER_KEY1");
+                                    ApiAuthPassword = Decrypt(textReader.Value, "PLACEHOLDER_KEY1");
                                     break;
                                 case "LeaseId":
                                     if (textReader.Value != "")

@@ -22,13 +22,13 @@ namespace WeldeZa
         {
             try
             {
-                setDbSetting();
+                setApiSetting();
                 if (comboBox3.SelectedItem.ToString() != null)
                 {
                     if (comboBox3.SelectedItem.ToString() == "QL/ML No")
                     {
-                        string ApiUrl = tb_DbSource.Text + "/api/GetGovRoyaltyData.ashx?apiname=GovRoyaltyData&USERNAME=" +
-                                        tb_DbName.Text + "&PASSWORD=" + tb_DbUsername.Text + "&AUTHPASSWORD=" + tb_DbPassword.Text +
+                        string ApiUrl = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=GovRoyaltyData&USERNAME=" +
+                                        tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                         "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString();
                         System.Net.WebClient wc = new System.Net.WebClient();
                         string webData = wc.DownloadString(ApiUrl);
@@ -354,8 +354,8 @@ namespace WeldeZa
                                     Thread.Sleep(1000);
                                     var last_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
                                     Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtBarcode")).SendKeys(last_7_barcode);
-                                    string GetDCPID = tb_DbSource.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
-                                                       tb_DbName.Text + "&PASSWORD=" + tb_DbUsername.Text + "&AUTHPASSWORD=" + tb_DbPassword.Text +
+                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                                       tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
                                     string webDataDCP = wc.DownloadString(GetDCPID);
 
@@ -681,8 +681,8 @@ namespace WeldeZa
 
                                     var last_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
                                     Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtBarcode")).SendKeys(last_7_barcode);
-                                    string GetDCPID = tb_DbSource.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
-                                                       tb_DbName.Text + "&PASSWORD=" + tb_DbUsername.Text + "&AUTHPASSWORD=" + tb_DbPassword.Text +
+                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                                       tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
                                     string webDataDCP = wc.DownloadString(GetDCPID);
 
@@ -1010,8 +1010,8 @@ namespace WeldeZa
                                     Thread.Sleep(1000);
                                     var last_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
                                     Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtBarcode")).SendKeys(last_7_barcode);
-                                    string GetDCPID = tb_DbSource.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
-                                                       tb_DbName.Text + "&PASSWORD=" + tb_DbUsername.Text + "&AUTHPASSWORD=" + tb_DbPassword.Text +
+                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                                       tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
                                     string webDataDCP = wc.DownloadString(GetDCPID);
                                     #endregion
@@ -1335,8 +1335,8 @@ namespace WeldeZa
 
                                     var last_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
                                     Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtBarcode")).SendKeys(last_7_barcode);
-                                    string GetDCPID = tb_DbSource.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
-                                                       tb_DbName.Text + "&PASSWORD=" + tb_DbUsername.Text + "&AUTHPASSWORD=" + tb_DbPassword.Text +
+                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                                       tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
                                     string webDataDCP = wc.DownloadString(GetDCPID);
                                     #endregion
@@ -1346,8 +1346,8 @@ namespace WeldeZa
                     }
                     else if (comboBox3.SelectedItem.ToString() == "STQL/STML No")
                     {
-                        string ApiUrl = tb_DbSource.Text + "/api/GetGovRoyaltyData.ashx?apiname=GovRoyaltyData&USERNAME=" +
-                                        tb_DbName.Text + "&PASSWORD=" + tb_DbUsername.Text + "&AUTHPASSWORD=" + tb_DbPassword.Text +
+                        string ApiUrl = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=GovRoyaltyData&USERNAME=" +
+                                        tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                         "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString();
                         System.Net.WebClient wc = new System.Net.WebClient();
                         string webData = wc.DownloadString(ApiUrl);
@@ -1579,8 +1579,8 @@ namespace WeldeZa
                                         Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtTotalDistance")).SendKeys(listResult[0].GDCP_Kilometer.ToString());
                                     }
                                     catch { }
-                                    string GetDCPID = tb_DbSource.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
-                                                       tb_DbName.Text + "&PASSWORD=" + tb_DbUsername.Text + "&AUTHPASSWORD=" + tb_DbPassword.Text +
+                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                                       tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
                                     string webDataDCP = wc.DownloadString(GetDCPID);
 
@@ -1807,8 +1807,8 @@ namespace WeldeZa
                                         Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtTotalDistance")).SendKeys(listResult[0].GDCP_Kilometer.ToString());
                                     }
                                     catch { }
-                                    string GetDCPID = tb_DbSource.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
-                                                       tb_DbName.Text + "&PASSWORD=" + tb_DbUsername.Text + "&AUTHPASSWORD=" + tb_DbPassword.Text +
+                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                                       tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
                                     string webDataDCP = wc.DownloadString(GetDCPID);
 
@@ -2033,8 +2033,8 @@ namespace WeldeZa
                                         Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtTotalDistance")).SendKeys(listResult[0].GDCP_Kilometer.ToString());
                                     }
                                     catch { }
-                                    string GetDCPID = tb_DbSource.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
-                                                       tb_DbName.Text + "&PASSWORD=" + tb_DbUsername.Text + "&AUTHPASSWORD=" + tb_DbPassword.Text +
+                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                                       tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
                                     string webDataDCP = wc.DownloadString(GetDCPID);
 
@@ -2259,8 +2259,8 @@ namespace WeldeZa
                                         Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtTotalDistance")).SendKeys(listResult[0].GDCP_Kilometer.ToString());
                                     }
                                     catch { }
-                                    string GetDCPID = tb_DbSource.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
-                                                       tb_DbName.Text + "&PASSWORD=" + tb_DbUsername.Text + "&AUTHPASSWORD=" + tb_DbPassword.Text +
+                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                                       tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
                                     string webDataDCP = wc.DownloadString(GetDCPID);
                                     #endregion
@@ -2273,8 +2273,8 @@ namespace WeldeZa
                     }
                     else if (comboBox3.SelectedItem.ToString() == "ATR")
                     {
-                        string ApiUrl = tb_DbSource.Text + "/api/GetGovRoyaltyData.ashx?apiname=GovRoyaltyData&USERNAME=" +
-                                        tb_DbName.Text + "&PASSWORD=" + tb_DbUsername.Text + "&AUTHPASSWORD=" + tb_DbPassword.Text +
+                        string ApiUrl = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=GovRoyaltyData&USERNAME=" +
+                                        tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                         "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString();
                         System.Net.WebClient wc = new System.Net.WebClient();
                         string webData = wc.DownloadString(ApiUrl);
@@ -2450,8 +2450,8 @@ namespace WeldeZa
 
                                     var last_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
                                     Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtBarcode")).SendKeys(last_7_barcode);
-                                    string GetDCPID = tb_DbSource.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
-                                                       tb_DbName.Text + "&PASSWORD=" + tb_DbUsername.Text + "&AUTHPASSWORD=" + tb_DbPassword.Text +
+                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                                       tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
                                     string webDataDCP = wc.DownloadString(GetDCPID);
 
@@ -2623,8 +2623,8 @@ namespace WeldeZa
 
                                     var last_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
                                     Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtBarcode")).SendKeys(last_7_barcode);
-                                    string GetDCPID = tb_DbSource.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
-                                                       tb_DbName.Text + "&PASSWORD=" + tb_DbUsername.Text + "&AUTHPASSWORD=" + tb_DbPassword.Text +
+                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                                       tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
                                     string webDataDCP = wc.DownloadString(GetDCPID);
 
@@ -2794,8 +2794,8 @@ namespace WeldeZa
                                     Thread.Sleep(1000);
                                     var last_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
                                     Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtBarcode")).SendKeys(last_7_barcode);
-                                    string GetDCPID = tb_DbSource.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
-                                                       tb_DbName.Text + "&PASSWORD=" + tb_DbUsername.Text + "&AUTHPASSWORD=" + tb_DbPassword.Text +
+                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                                       tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
                                     string webDataDCP = wc.DownloadString(GetDCPID);
                                     #endregion
@@ -2964,8 +2964,8 @@ namespace WeldeZa
                                     Thread.Sleep(1000);
                                     var last_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
                                     Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtBarcode")).SendKeys(last_7_barcode);
-                                    string GetDCPID = tb_DbSource.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
-                                                       tb_DbName.Text + "&PASSWORD=" + tb_DbUsername.Text + "&AUTHPASSWORD=" + tb_DbPassword.Text +
+                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                                       tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
                                     string webDataDCP = wc.DownloadString(GetDCPID);
                                     #endregion
@@ -2992,16 +2992,16 @@ namespace WeldeZa
 
         #endregion
 
-        string DataSource, InitialCatalog, UserId, UserPass;
+        string ApiAddress, ApiUserName, ApiPassword, ApiAuthPassword;
         int LeaseId;
 
         private void Setting_Load(object sender, EventArgs e)
         {
-            setDbSetting();
-            tb_DbSource.Text = DataSource;
-            tb_DbName.Text = InitialCatalog;
-            tb_DbUsername.Text = UserId;
-            tb_DbPassword.Text = UserPass;
+            setApiSetting();
+            tb_ApiAddress.Text = ApiAddress;
+            tb_ApiUserName.Text = ApiUserName;
+            tb_ApiPassword.Text = ApiPassword;
+            tb_ApiAuthPassword.Text = ApiAuthPassword;
             tb_LeaseId.Text = LeaseId.ToString();
         }
 
@@ -3010,10 +3010,10 @@ namespace WeldeZa
             XmlTextWriter textWriter = new XmlTextWriter("Settings.xml", null);
             textWriter.WriteStartDocument();
             textWriter.WriteStartElement("Settings");
-            textWriter.WriteElementString("Source", Encrypt(tb_DbSource.Text, "PLACEHOLDER_KEY1"));
-            textWriter.WriteElementString("Catalog", Encrypt(tb_DbName.Text, "PLACEHOLDER_KEY1"));
-            textWriter.WriteElementString("UId", Encrypt(tb_DbUsername.Text, "PLACEHOLDER_KEY1"));
-            textWriter.WriteElementString("Pass", Encrypt(tb_DbPassword.Text, "PLACEHOLDER_KEY1"));
+            textWriter.WriteElementString("Source", Encrypt(tb_ApiAddress.Text, "PLACEHOLDER_KEY1"));
+            textWriter.WriteElementString("Catalog", Encrypt(tb_ApiUserName.Text, "PLACEHOLDER_KEY1"));
+            textWriter.WriteElementString("UId", Encrypt(tb_ApiPassword.Text, "PLACEHOLDER_KEY1"));
+            textWriter.WriteElementString("Pass", Encrypt(tb_ApiAuthPassword.Text, "PLACEHOLDER_KEY1"));
             textWriter.WriteElementString("LeaseId", Encrypt(tb_LeaseId.Text, "PLACEHOLDER_KEY1"));
             textWriter.WriteEndElement();
             textWriter.WriteEndDocument();

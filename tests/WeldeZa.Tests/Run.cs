@@ -36,10 +36,10 @@ namespace WeldeZa.Tests
                 Thread.Sleep(100);
             Form = new Setting();
             Form.Show();
-            Set("tb_DbSource", Address);
-            Set("tb_DbName", "apiuser");
-            Set("tb_DbUsername", "apipass");
-            Set("tb_DbPassword", "apiauth");
+            Set("tb_ApiAddress", Address);
+            Set("tb_ApiUserName", "apiuser");
+            Set("tb_ApiPassword", "apipass");
+            Set("tb_ApiAuthPassword", "apiauth");
             Set("tb_LeaseId", "42");
             Set("tb_Url", Address + "/mines/login");
             Set("tb_Username", "minesuser");

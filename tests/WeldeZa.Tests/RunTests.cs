@@ -129,7 +129,7 @@ namespace WeldeZa.Tests
         {
             using (var run = new Run())
             {
-                run.Set("tb_DbPassword", "wrong");
+                run.Set("tb_ApiAuthPassword", "wrong");
                 Assert.False(run.Start(1));
                 Assert.True(run["l_ErrorMsg"].Visible);
                 Assert.Contains("401", run["l_ErrorMsg"].Text);

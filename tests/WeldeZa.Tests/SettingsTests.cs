@@ -9,7 +9,7 @@ namespace WeldeZa.Tests
 {
     public class SettingsTests
     {
-        static readonly string[] Fields = { "tb_DbSource", "tb_DbName", "tb_DbUsername", "tb_DbPassword", "tb_LeaseId" };
+        static readonly string[] Fields = { "tb_ApiAddress", "tb_ApiUserName", "tb_ApiPassword", "tb_ApiAuthPassword", "tb_LeaseId" };
 
         static Setting Open()
         {
