@@ -28,27 +28,27 @@ namespace WeldeZa
             {
                 setApiSetting();
                 string sQueryName = "GovRoyaltyData";
-                string output = tb_ApiAddress.Text.ToString() + "/api/GetGovRoyaltyData.ashx?apiname=" + sQueryName + "&USERNAME=" + tb_ApiUserName.Text.ToString() + "&PASSWORD=" + tb_ApiPassword.Text.ToString() + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text.ToString() + "&LeaId=" + tb_LeaseId.Text.ToString() + "&Type=" + comboBox3.SelectedItem.ToString();
+                string ApiUrl = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=" + sQueryName + "&USERNAME=" + tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text + "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString();
                 WebClient wc = new WebClient();
-                string str = wc.DownloadString(output);
-                if (str != string.Empty)
+                string webData = wc.DownloadString(ApiUrl);
+                if (webData != string.Empty)
                 {
 
-                    Root root = JsonConvert.DeserializeObject<Root>(str);
-                    List<Datum> datum = root.data;
-                    if (datum.Count > 0)
+                    Root root = JsonConvert.DeserializeObject<Root>(webData);
+                    List<Datum> listResult = root.data;
+                    if (listResult.Count > 0)
                     {
                         if (comboBox2.SelectedItem.ToString() == "chrome browser")
                         {
-                            var chromeDriverForLogin = new ChromeDriver("C:\\");
-                            chromeDriverForLogin.Manage().Window.Maximize();
-                            chromeDriverForLogin.Url = tb_Url.Text;
+                            var driver = new ChromeDriver("C:\\");
+                            driver.Manage().Window.Maximize();
+                            driver.Url = tb_Url.Text;
                             By username = By.XPath("//input[@id='cpBody_txt_Data1']");
                             By password = By.XPath("//input[@id='cpBody_txt_Data2']");
                             try
                             {
-                                chromeDriverForLogin.FindElement(username).SendKeys(this.tb_Username.Text);
-                                chromeDriverForLogin.FindElement(username).SendKeys(OpenQA.Selenium.Keys.Tab);
+                                driver.FindElement(username).SendKeys(this.tb_Username.Text);
+                                driver.FindElement(username).SendKeys(OpenQA.Selenium.Keys.Tab);
                                 Thread.Sleep(1000);
                             }
                             catch (Exception)
@@ -58,9 +58,9 @@ namespace WeldeZa
 
                             try
                             {
-                                Actions actionsss = new Actions(chromeDriverForLogin);
-                                actionsss.MoveToElement(chromeDriverForLogin.FindElement(password)).Perform();
-                                chromeDriverForLogin.FindElement(password).SendKeys(this.tb_Password.Text);
+                                Actions actions = new Actions(driver);
+                                actions.MoveToElement(driver.FindElement(password)).Perform();
+                                driver.FindElement(password).SendKeys(this.tb_Password.Text);
                                 Thread.Sleep(1000);
                             }
                             catch (Exception)
@@ -70,8 +70,8 @@ namespace WeldeZa
                             Thread.Sleep(1000);
                             try
                             {
-                                IWebElement result1 = chromeDriverForLogin.FindElement(By.Id("cpBody_ssoCaptcha_txtCaptcha"));
-                                result1.SendKeys("");
+                                IWebElement captcha = driver.FindElement(By.Id("cpBody_ssoCaptcha_txtCaptcha"));
+                                captcha.SendKeys("");
                                 Thread.Sleep(4000);
                             }
                             catch (Exception)
@@ -80,7 +80,7 @@ namespace WeldeZa
                             }
                             try
                             {
-                                chromeDriverForLogin.FindElement(By.Id("cpBody_btn_LDAPLogin")).Click();
+                                driver.FindElement(By.Id("cpBody_btn_LDAPLogin")).Click();
                                 Thread.Sleep(1500);
                             }
                             catch (Exception)
@@ -89,17 +89,16 @@ namespace WeldeZa
                             }
                             try
                             {
-                                var result = chromeDriverForLogin.FindElement(By.Id("cpBody_cbx_newsession"));
+                                var result = driver.FindElement(By.Id("cpBody_cbx_newsession"));
                                 if (result != null)
                                 {
-                                    Actions actionsss = new Actions(chromeDriverForLogin);
-                                    actionsss.MoveToElement(chromeDriverForLogin.FindElement(password)).Perform();
-                                    chromeDriverForLogin.FindElement(password).SendKeys(this.tb_Password.Text);
+                                    Actions actions = new Actions(driver);
+                                    actions.MoveToElement(driver.FindElement(password)).Perform();
+                                    driver.FindElement(password).SendKeys(this.tb_Password.Text);
                                     Thread.Sleep(1000);
-                                    By my = By.XPath("//*[@id='cpBody_cbx_newsession']");
-                                    IWebElement myElement = chromeDriverForLogin.FindElement(By.XPath("//*[@id='cpBody_cbx_newsession']"));
+                                    IWebElement myElement = driver.FindElement(By.XPath("//*[@id='cpBody_cbx_newsession']"));
                                     myElement.Click();
-                                    chromeDriverForLogin.FindElement(By.Id("cpBody_btn_LDAPLogin")).Click();
+                                    driver.FindElement(By.Id("cpBody_btn_LDAPLogin")).Click();
                                     Thread.Sleep(1500);
                                 }
                                 Thread.Sleep(1500);
@@ -110,7 +109,7 @@ namespace WeldeZa
                             }
                             try
                             {
-                                chromeDriverForLogin.FindElement(By.Id("cpBody_dlApplications_LinkButton2_0")).Click();
+                                driver.FindElement(By.Id("cpBody_dlApplications_LinkButton2_0")).Click();
                                 Thread.Sleep(4000);
                             }
                             catch (Exception)
@@ -120,7 +119,7 @@ namespace WeldeZa
                             try
                             {
                                 Thread.Sleep(2000);
-                                IWebElement div = chromeDriverForLogin.FindElement(By.ClassName("mega-dropdown"));
+                                IWebElement div = driver.FindElement(By.ClassName("mega-dropdown"));
                                 div.Click();
                             }
                             catch (Exception)
@@ -130,7 +129,7 @@ namespace WeldeZa
                             try
                             {
                                 Thread.Sleep(3000);
-                                var result = new WebDriverWait(chromeDriverForLogin, TimeSpan.FromSeconds(10)).Until(d => d.FindElement(By.CssSelector("a[href='erawana']")));
+                                var result = new WebDriverWait(driver, TimeSpan.FromSeconds(10)).Until(d => d.FindElement(By.CssSelector("a[href='erawana']")));
                                 result.Click();
                             }
                             catch (Exception)
@@ -140,7 +139,7 @@ namespace WeldeZa
                             try
                             {
                                 Thread.Sleep(2000);
-                                chromeDriverForLogin.FindElement(By.Id("txtVehicleNo")).SendKeys(datum[0].GDCP_VehNo.ToString());
+                                driver.FindElement(By.Id("txtVehicleNo")).SendKeys(listResult[0].GDCP_VehNo.ToString());
                             }
                             catch (Exception)
                             {
@@ -150,9 +149,9 @@ namespace WeldeZa
                             try
                             {
                                 Thread.Sleep(2000);
-                                IWebElement table = chromeDriverForLogin.FindElement(By.ClassName("ui-autocomplete"));
-                                IWebElement table1 = table.FindElement(By.CssSelector("li.ui-menu-item a"));
-                                table1.Click();
+                                IWebElement suggestions = driver.FindElement(By.ClassName("ui-autocomplete"));
+                                IWebElement firstSuggestion = suggestions.FindElement(By.CssSelector("li.ui-menu-item a"));
+                                firstSuggestion.Click();
                             }
                             catch (Exception)
                             {
@@ -161,10 +160,9 @@ namespace WeldeZa
                             try
                             {
                                 Thread.Sleep(2000);
-                                chromeDriverForLogin.FindElement(By.Id("netWeight")).SendKeys(datum[0].GDCP_NetWt.ToString("00.00"));
+                                driver.FindElement(By.Id("netWeight")).SendKeys(listResult[0].GDCP_NetWt.ToString("00.00"));
                                 Thread.Sleep(1000);
-                                IWebElement ele4 = chromeDriverForLogin.FindElement(By.Id("netWeight"));
-                                ele4.SendKeys(OpenQA.Selenium.Keys.Tab);
+                                driver.FindElement(By.Id("netWeight")).SendKeys(OpenQA.Selenium.Keys.Tab);
                             }
                             catch (Exception)
                             {
@@ -175,20 +173,20 @@ namespace WeldeZa
 
 
 
-                            string outputUpdate = tb_ApiAddress.Text.ToString() + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" + tb_ApiUserName.Text.ToString() + "&PASSWORD=" + tb_ApiPassword.Text.ToString() + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text.ToString() + "&LeaId=" + tb_LeaseId.Text.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + datum[0].GDCP_Id.ToString();
-                            string x = wc.DownloadString(outputUpdate);
+                            string UpdateUrl = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" + tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text + "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
+                            wc.DownloadString(UpdateUrl);
                         }
                         else if (comboBox2.SelectedItem.ToString() == "internet explore")
                         {
-                            var chromeDriverForLogin = new InternetExplorerDriver(@"C:\");
-                            chromeDriverForLogin.Manage().Window.Maximize();
-                            chromeDriverForLogin.Url = tb_Url.Text;
+                            var driver = new InternetExplorerDriver(@"C:\");
+                            driver.Manage().Window.Maximize();
+                            driver.Url = tb_Url.Text;
                             By username = By.XPath("//input[@id='cpBody_txt_Data1']");
                             By password = By.XPath("//input[@id='cpBody_txt_Data2']");
                             try
                             {
-                                chromeDriverForLogin.FindElement(username).SendKeys(this.tb_Username.Text);
-                                chromeDriverForLogin.FindElement(username).SendKeys(OpenQA.Selenium.Keys.Tab);
+                                driver.FindElement(username).SendKeys(this.tb_Username.Text);
+                                driver.FindElement(username).SendKeys(OpenQA.Selenium.Keys.Tab);
                                 Thread.Sleep(1000);
                             }
                             catch (Exception)
@@ -198,9 +196,9 @@ namespace WeldeZa
 
                             try
                             {
-                                Actions actionsss = new Actions(chromeDriverForLogin);
-                                actionsss.MoveToElement(chromeDriverForLogin.FindElement(password)).Perform();
-                                chromeDriverForLogin.FindElement(password).SendKeys(this.tb_Password.Text);
+                                Actions actions = new Actions(driver);
+                                actions.MoveToElement(driver.FindElement(password)).Perform();
+                                driver.FindElement(password).SendKeys(this.tb_Password.Text);
                                 Thread.Sleep(1000);
                             }
                             catch (Exception)
@@ -210,8 +208,8 @@ namespace WeldeZa
                             Thread.Sleep(1000);
                             try
                             {
-                                IWebElement result1 = chromeDriverForLogin.FindElement(By.Id("cpBody_ssoCaptcha_txtCaptcha"));
-                                result1.SendKeys("");
+                                IWebElement captcha = driver.FindElement(By.Id("cpBody_ssoCaptcha_txtCaptcha"));
+                                captcha.SendKeys("");
                                 Thread.Sleep(4000);
                             }
                             catch (Exception)
@@ -220,7 +218,7 @@ namespace WeldeZa
                             }
                             try
                             {
-                                chromeDriverForLogin.FindElement(By.Id("cpBody_btn_LDAPLogin")).Click();
+                                driver.FindElement(By.Id("cpBody_btn_LDAPLogin")).Click();
                                 Thread.Sleep(1500);
                             }
                             catch (Exception)
@@ -229,17 +227,16 @@ namespace WeldeZa
                             }
                             try
                             {
-                                var result = chromeDriverForLogin.FindElement(By.Id("cpBody_cbx_newsession"));
+                                var result = driver.FindElement(By.Id("cpBody_cbx_newsession"));
                                 if (result != null)
                                 {
-                                    Actions actionsss = new Actions(chromeDriverForLogin);
-                                    actionsss.MoveToElement(chromeDriverForLogin.FindElement(password)).Perform();
-                                    chromeDriverForLogin.FindElement(password).SendKeys(this.tb_Password.Text);
+                                    Actions actions = new Actions(driver);
+                                    actions.MoveToElement(driver.FindElement(password)).Perform();
+                                    driver.FindElement(password).SendKeys(this.tb_Password.Text);
                                     Thread.Sleep(1000);
-                                    By my = By.XPath("//*[@id='cpBody_cbx_newsession']");
-                                    IWebElement myElement = chromeDriverForLogin.FindElement(By.XPath("//*[@id='cpBody_cbx_newsession']"));
+                                    IWebElement myElement = driver.FindElement(By.XPath("//*[@id='cpBody_cbx_newsession']"));
                                     myElement.Click();
-                                    chromeDriverForLogin.FindElement(By.Id("cpBody_btn_LDAPLogin")).Click();
+                                    driver.FindElement(By.Id("cpBody_btn_LDAPLogin")).Click();
                                     Thread.Sleep(1500);
                                 }
                                 Thread.Sleep(1500);
@@ -250,7 +247,7 @@ namespace WeldeZa
                             }
                             try
                             {
-                                chromeDriverForLogin.FindElement(By.Id("cpBody_dlApplications_LinkButton2_0")).Click();
+                                driver.FindElement(By.Id("cpBody_dlApplications_LinkButton2_0")).Click();
                                 Thread.Sleep(4000);
                             }
                             catch (Exception)
@@ -260,7 +257,7 @@ namespace WeldeZa
                             try
                             {
                                 Thread.Sleep(2000);
-                                IWebElement div = chromeDriverForLogin.FindElement(By.ClassName("mega-dropdown"));
+                                IWebElement div = driver.FindElement(By.ClassName("mega-dropdown"));
                                 div.Click();
                             }
                             catch (Exception)
@@ -270,7 +267,7 @@ namespace WeldeZa
                             try
                             {
                                 Thread.Sleep(3000);
-                                var result = new WebDriverWait(chromeDriverForLogin, TimeSpan.FromSeconds(10)).Until(d => d.FindElement(By.CssSelector("a[href='erawana']")));
+                                var result = new WebDriverWait(driver, TimeSpan.FromSeconds(10)).Until(d => d.FindElement(By.CssSelector("a[href='erawana']")));
                                 result.Click();
                             }
                             catch (Exception)
@@ -280,7 +277,7 @@ namespace WeldeZa
                             try
                             {
                                 Thread.Sleep(2000);
-                                chromeDriverForLogin.FindElement(By.Id("txtVehicleNo")).SendKeys(datum[0].GDCP_VehNo.ToString());
+                                driver.FindElement(By.Id("txtVehicleNo")).SendKeys(listResult[0].GDCP_VehNo.ToString());
                             }
                             catch (Exception)
                             {
@@ -290,9 +287,9 @@ namespace WeldeZa
                             try
                             {
                                 Thread.Sleep(2000);
-                                IWebElement table = chromeDriverForLogin.FindElement(By.ClassName("ui-autocomplete"));
-                                IWebElement table1 = table.FindElement(By.CssSelector("li.ui-menu-item a"));
-                                table1.Click();
+                                IWebElement suggestions = driver.FindElement(By.ClassName("ui-autocomplete"));
+                                IWebElement firstSuggestion = suggestions.FindElement(By.CssSelector("li.ui-menu-item a"));
+                                firstSuggestion.Click();
 
                             }
                             catch (Exception)
@@ -302,10 +299,9 @@ namespace WeldeZa
                             try
                             {
                                 Thread.Sleep(2000);
-                                chromeDriverForLogin.FindElement(By.Id("netWeight")).SendKeys(datum[0].GDCP_NetWt.ToString("00.00"));
+                                driver.FindElement(By.Id("netWeight")).SendKeys(listResult[0].GDCP_NetWt.ToString("00.00"));
                                 Thread.Sleep(1000);
-                                IWebElement ele4 = chromeDriverForLogin.FindElement(By.Id("netWeight"));
-                                ele4.SendKeys(OpenQA.Selenium.Keys.Tab);
+                                driver.FindElement(By.Id("netWeight")).SendKeys(OpenQA.Selenium.Keys.Tab);
                             }
                             catch (Exception)
                             {
@@ -316,20 +312,20 @@ namespace WeldeZa
 
 
 
-                            string outputUpdate = tb_ApiAddress.Text.ToString() + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" + tb_ApiUserName.Text.ToString() + "&PASSWORD=" + tb_ApiPassword.Text.ToString() + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text.ToString() + "&LeaId=" + tb_LeaseId.Text.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + datum[0].GDCP_Id.ToString();
-                            string x = wc.DownloadString(outputUpdate);
+                            string UpdateUrl = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" + tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text + "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
+                            wc.DownloadString(UpdateUrl);
                         }
                         else if (comboBox2.SelectedItem.ToString() == "mozilla firefox")
                         {
-                            var chromeDriverForLogin = new FirefoxDriver(@"C:\");
-                            chromeDriverForLogin.Manage().Window.Maximize();
-                            chromeDriverForLogin.Url = tb_Url.Text;
+                            var driver = new FirefoxDriver(@"C:\");
+                            driver.Manage().Window.Maximize();
+                            driver.Url = tb_Url.Text;
                             By username = By.XPath("//input[@id='cpBody_txt_Data1']");
                             By password = By.XPath("//input[@id='cpBody_txt_Data2']");
                             try
                             {
-                                chromeDriverForLogin.FindElement(username).SendKeys(this.tb_Username.Text);
-                                chromeDriverForLogin.FindElement(username).SendKeys(OpenQA.Selenium.Keys.Tab);
+                                driver.FindElement(username).SendKeys(this.tb_Username.Text);
+                                driver.FindElement(username).SendKeys(OpenQA.Selenium.Keys.Tab);
                                 Thread.Sleep(1000);
                             }
                             catch (Exception)
@@ -339,9 +335,9 @@ namespace WeldeZa
 
                             try
                             {
-                                Actions actionsss = new Actions(chromeDriverForLogin);
-                                actionsss.MoveToElement(chromeDriverForLogin.FindElement(password)).Perform();
-                                chromeDriverForLogin.FindElement(password).SendKeys(this.tb_Password.Text);
+                                Actions actions = new Actions(driver);
+                                actions.MoveToElement(driver.FindElement(password)).Perform();
+                                driver.FindElement(password).SendKeys(this.tb_Password.Text);
                                 Thread.Sleep(1000);
                             }
                             catch (Exception)
@@ -351,8 +347,8 @@ namespace WeldeZa
                             Thread.Sleep(1000);
                             try
                             {
-                                IWebElement result1 = chromeDriverForLogin.FindElement(By.Id("cpBody_ssoCaptcha_txtCaptcha"));
-                                result1.SendKeys("");
+                                IWebElement captcha = driver.FindElement(By.Id("cpBody_ssoCaptcha_txtCaptcha"));
+                                captcha.SendKeys("");
                                 Thread.Sleep(4000);
                             }
                             catch (Exception)
@@ -361,7 +357,7 @@ namespace WeldeZa
                             }
                             try
                             {
-                                chromeDriverForLogin.FindElement(By.Id("cpBody_btn_LDAPLogin")).Click();
+                                driver.FindElement(By.Id("cpBody_btn_LDAPLogin")).Click();
                                 Thread.Sleep(1500);
                             }
                             catch (Exception)
@@ -370,17 +366,16 @@ namespace WeldeZa
                             }
                             try
                             {
-                                var result = chromeDriverForLogin.FindElement(By.Id("cpBody_cbx_newsession"));
+                                var result = driver.FindElement(By.Id("cpBody_cbx_newsession"));
                                 if (result != null)
                                 {
-                                    Actions actionsss = new Actions(chromeDriverForLogin);
-                                    actionsss.MoveToElement(chromeDriverForLogin.FindElement(password)).Perform();
-                                    chromeDriverForLogin.FindElement(password).SendKeys(this.tb_Password.Text);
+                                    Actions actions = new Actions(driver);
+                                    actions.MoveToElement(driver.FindElement(password)).Perform();
+                                    driver.FindElement(password).SendKeys(this.tb_Password.Text);
                                     Thread.Sleep(1000);
-                                    By my = By.XPath("//*[@id='cpBody_cbx_newsession']");
-                                    IWebElement myElement = chromeDriverForLogin.FindElement(By.XPath("//*[@id='cpBody_cbx_newsession']"));
+                                    IWebElement myElement = driver.FindElement(By.XPath("//*[@id='cpBody_cbx_newsession']"));
                                     myElement.Click();
-                                    chromeDriverForLogin.FindElement(By.Id("cpBody_btn_LDAPLogin")).Click();
+                                    driver.FindElement(By.Id("cpBody_btn_LDAPLogin")).Click();
                                     Thread.Sleep(1500);
                                 }
                                 Thread.Sleep(1500);
@@ -391,7 +386,7 @@ namespace WeldeZa
                             }
                             try
                             {
-                                chromeDriverForLogin.FindElement(By.Id("cpBody_dlApplications_LinkButton2_0")).Click();
+                                driver.FindElement(By.Id("cpBody_dlApplications_LinkButton2_0")).Click();
                                 Thread.Sleep(4000);
                             }
                             catch (Exception)
@@ -401,7 +396,7 @@ namespace WeldeZa
                             try
                             {
                                 Thread.Sleep(2000);
-                                IWebElement div = chromeDriverForLogin.FindElement(By.ClassName("mega-dropdown"));
+                                IWebElement div = driver.FindElement(By.ClassName("mega-dropdown"));
                                 div.Click();
                             }
                             catch (Exception)
@@ -411,7 +406,7 @@ namespace WeldeZa
                             try
                             {
                                 Thread.Sleep(3000);
-                                var result = new WebDriverWait(chromeDriverForLogin, TimeSpan.FromSeconds(10)).Until(d => d.FindElement(By.CssSelector("a[href='erawana']")));
+                                var result = new WebDriverWait(driver, TimeSpan.FromSeconds(10)).Until(d => d.FindElement(By.CssSelector("a[href='erawana']")));
                                 result.Click();
                             }
                             catch (Exception)
@@ -421,7 +416,7 @@ namespace WeldeZa
                             try
                             {
                                 Thread.Sleep(2000);
-                                chromeDriverForLogin.FindElement(By.Id("txtVehicleNo")).SendKeys(datum[0].GDCP_VehNo.ToString());
+                                driver.FindElement(By.Id("txtVehicleNo")).SendKeys(listResult[0].GDCP_VehNo.ToString());
                             }
                             catch (Exception)
                             {
@@ -431,9 +426,9 @@ namespace WeldeZa
                             try
                             {
                                 Thread.Sleep(2000);
-                                IWebElement table = chromeDriverForLogin.FindElement(By.ClassName("ui-autocomplete"));
-                                IWebElement table1 = table.FindElement(By.CssSelector("li.ui-menu-item a"));
-                                table1.Click();
+                                IWebElement suggestions = driver.FindElement(By.ClassName("ui-autocomplete"));
+                                IWebElement firstSuggestion = suggestions.FindElement(By.CssSelector("li.ui-menu-item a"));
+                                firstSuggestion.Click();
                             }
                             catch (Exception)
                             {
@@ -442,10 +437,9 @@ namespace WeldeZa
                             try
                             {
                                 Thread.Sleep(2000);
-                                chromeDriverForLogin.FindElement(By.Id("netWeight")).SendKeys(datum[0].GDCP_NetWt.ToString("00.00"));
+                                driver.FindElement(By.Id("netWeight")).SendKeys(listResult[0].GDCP_NetWt.ToString("00.00"));
                                 Thread.Sleep(1000);
-                                IWebElement ele4 = chromeDriverForLogin.FindElement(By.Id("netWeight"));
-                                ele4.SendKeys(OpenQA.Selenium.Keys.Tab);
+                                driver.FindElement(By.Id("netWeight")).SendKeys(OpenQA.Selenium.Keys.Tab);
                             }
                             catch (Exception)
                             {
@@ -456,20 +450,20 @@ namespace WeldeZa
 
 
 
-                            string outputUpdate = tb_ApiAddress.Text.ToString() + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" + tb_ApiUserName.Text.ToString() + "&PASSWORD=" + tb_ApiPassword.Text.ToString() + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text.ToString() + "&LeaId=" + tb_LeaseId.Text.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + datum[0].GDCP_Id.ToString();
-                            string x = wc.DownloadString(outputUpdate);
+                            string UpdateUrl = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" + tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text + "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
+                            wc.DownloadString(UpdateUrl);
                         }
                         else if (comboBox2.SelectedItem.ToString() == "Microsoft Edge")
                         {
-                            var chromeDriverForLogin = new EdgeDriver(@"C:\");
-                            chromeDriverForLogin.Manage().Window.Maximize();
-                            chromeDriverForLogin.Url = tb_Url.Text;
+                            var driver = new EdgeDriver(@"C:\");
+                            driver.Manage().Window.Maximize();
+                            driver.Url = tb_Url.Text;
                             By username = By.XPath("//input[@id='cpBody_txt_Data1']");
                             By password = By.XPath("//input[@id='cpBody_txt_Data2']");
                             try
                             {
-                                chromeDriverForLogin.FindElement(username).SendKeys(this.tb_Username.Text);
-                                chromeDriverForLogin.FindElement(username).SendKeys(OpenQA.Selenium.Keys.Tab);
+                                driver.FindElement(username).SendKeys(this.tb_Username.Text);
+                                driver.FindElement(username).SendKeys(OpenQA.Selenium.Keys.Tab);
                                 Thread.Sleep(1000);
                             }
                             catch (Exception)
@@ -479,9 +473,9 @@ namespace WeldeZa
 
                             try
                             {
-                                Actions actionsss = new Actions(chromeDriverForLogin);
-                                actionsss.MoveToElement(chromeDriverForLogin.FindElement(password)).Perform();
-                                chromeDriverForLogin.FindElement(password).SendKeys(this.tb_Password.Text);
+                                Actions actions = new Actions(driver);
+                                actions.MoveToElement(driver.FindElement(password)).Perform();
+                                driver.FindElement(password).SendKeys(this.tb_Password.Text);
                                 Thread.Sleep(1000);
                             }
                             catch (Exception)
@@ -491,8 +485,8 @@ namespace WeldeZa
                             Thread.Sleep(1000);
                             try
                             {
-                                IWebElement result1 = chromeDriverForLogin.FindElement(By.Id("cpBody_ssoCaptcha_txtCaptcha"));
-                                result1.SendKeys("");
+                                IWebElement captcha = driver.FindElement(By.Id("cpBody_ssoCaptcha_txtCaptcha"));
+                                captcha.SendKeys("");
                                 Thread.Sleep(4000);
                             }
                             catch (Exception)
@@ -501,7 +495,7 @@ namespace WeldeZa
                             }
                             try
                             {
-                                chromeDriverForLogin.FindElement(By.Id("cpBody_btn_LDAPLogin")).Click();
+                                driver.FindElement(By.Id("cpBody_btn_LDAPLogin")).Click();
                                 Thread.Sleep(1500);
                             }
                             catch (Exception)
@@ -510,17 +504,16 @@ namespace WeldeZa
                             }
                             try
                             {
-                                var result = chromeDriverForLogin.FindElement(By.Id("cpBody_cbx_newsession"));
+                                var result = driver.FindElement(By.Id("cpBody_cbx_newsession"));
                                 if (result != null)
                                 {
-                                    Actions actionsss = new Actions(chromeDriverForLogin);
-                                    actionsss.MoveToElement(chromeDriverForLogin.FindElement(password)).Perform();
-                                    chromeDriverForLogin.FindElement(password).SendKeys(this.tb_Password.Text);
+                                    Actions actions = new Actions(driver);
+                                    actions.MoveToElement(driver.FindElement(password)).Perform();
+                                    driver.FindElement(password).SendKeys(this.tb_Password.Text);
                                     Thread.Sleep(1000);
-                                    By my = By.XPath("//*[@id='cpBody_cbx_newsession']");
-                                    IWebElement myElement = chromeDriverForLogin.FindElement(By.XPath("//*[@id='cpBody_cbx_newsession']"));
+                                    IWebElement myElement = driver.FindElement(By.XPath("//*[@id='cpBody_cbx_newsession']"));
                                     myElement.Click();
-                                    chromeDriverForLogin.FindElement(By.Id("cpBody_btn_LDAPLogin")).Click();
+                                    driver.FindElement(By.Id("cpBody_btn_LDAPLogin")).Click();
                                     Thread.Sleep(1500);
                                 }
                                 Thread.Sleep(1500);
@@ -531,7 +524,7 @@ namespace WeldeZa
                             }
                             try
                             {
-                                chromeDriverForLogin.FindElement(By.Id("cpBody_dlApplications_LinkButton2_0")).Click();
+                                driver.FindElement(By.Id("cpBody_dlApplications_LinkButton2_0")).Click();
                                 Thread.Sleep(4000);
                             }
                             catch (Exception)
@@ -541,7 +534,7 @@ namespace WeldeZa
                             try
                             {
                                 Thread.Sleep(2000);
-                                IWebElement div = chromeDriverForLogin.FindElement(By.ClassName("mega-dropdown"));
+                                IWebElement div = driver.FindElement(By.ClassName("mega-dropdown"));
                                 div.Click();
                             }
                             catch (Exception)
@@ -551,7 +544,7 @@ namespace WeldeZa
                             try
                             {
                                 Thread.Sleep(3000);
-                                var result = new WebDriverWait(chromeDriverForLogin, TimeSpan.FromSeconds(10)).Until(d => d.FindElement(By.CssSelector("a[href='erawana']")));
+                                var result = new WebDriverWait(driver, TimeSpan.FromSeconds(10)).Until(d => d.FindElement(By.CssSelector("a[href='erawana']")));
                                 result.Click();
                             }
                             catch (Exception)
@@ -561,7 +554,7 @@ namespace WeldeZa
                             try
                             {
                                 Thread.Sleep(2000);
-                                chromeDriverForLogin.FindElement(By.Id("txtVehicleNo")).SendKeys(datum[0].GDCP_VehNo.ToString());
+                                driver.FindElement(By.Id("txtVehicleNo")).SendKeys(listResult[0].GDCP_VehNo.ToString());
                             }
                             catch (Exception)
                             {
@@ -571,9 +564,9 @@ namespace WeldeZa
                             try
                             {
                                 Thread.Sleep(2000);
-                                IWebElement table = chromeDriverForLogin.FindElement(By.ClassName("ui-autocomplete"));
-                                IWebElement table1 = table.FindElement(By.CssSelector("li.ui-menu-item a"));
-                                table1.Click();
+                                IWebElement suggestions = driver.FindElement(By.ClassName("ui-autocomplete"));
+                                IWebElement firstSuggestion = suggestions.FindElement(By.CssSelector("li.ui-menu-item a"));
+                                firstSuggestion.Click();
                             }
                             catch (Exception)
                             {
@@ -582,10 +575,9 @@ namespace WeldeZa
                             try
                             {
                                 Thread.Sleep(2000);
-                                chromeDriverForLogin.FindElement(By.Id("netWeight")).SendKeys(datum[0].GDCP_NetWt.ToString("00.00"));
+                                driver.FindElement(By.Id("netWeight")).SendKeys(listResult[0].GDCP_NetWt.ToString("00.00"));
                                 Thread.Sleep(1000);
-                                IWebElement ele4 = chromeDriverForLogin.FindElement(By.Id("netWeight"));
-                                ele4.SendKeys(OpenQA.Selenium.Keys.Tab);
+                                driver.FindElement(By.Id("netWeight")).SendKeys(OpenQA.Selenium.Keys.Tab);
                             }
                             catch (Exception)
                             {
@@ -596,8 +588,8 @@ namespace WeldeZa
 
 
 
-                            string outputUpdate = tb_ApiAddress.Text.ToString() + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" + tb_ApiUserName.Text.ToString() + "&PASSWORD=" + tb_ApiPassword.Text.ToString() + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text.ToString() + "&LeaId=" + tb_LeaseId.Text.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + datum[0].GDCP_Id.ToString();
-                            string x = wc.DownloadString(outputUpdate);
+                            string UpdateUrl = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" + tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text + "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
+                            wc.DownloadString(UpdateUrl);
                         }
 
 
@@ -610,7 +602,7 @@ namespace WeldeZa
             catch (Exception ex)
             {
                 l_ErrorMsg.Visible = true;
-                l_ErrorMsg.Text = ex.Message.ToString();
+                l_ErrorMsg.Text = ex.Message;
                 timer1.Enabled = false;
             }
         }
@@ -692,7 +684,7 @@ namespace WeldeZa
             catch (Exception ex)
             {
                 l_ErrorMsg.Visible = true;
-                l_ErrorMsg.Text = ex.Message.ToString();
+                l_ErrorMsg.Text = ex.Message;
             }
             finally
             {
