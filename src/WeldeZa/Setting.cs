@@ -290,9 +290,9 @@ namespace WeldeZa
                                     {
                                         try
                                         {
-                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text.ToString());
+                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text);
                                         }
-                                        catch (Exception co)
+                                        catch
                                         {
                                             Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys("-Select-");
                                         }
@@ -340,7 +340,7 @@ namespace WeldeZa
                                         select_element.SelectByText("-Select-", false);
                                     }
                                     Thread.Sleep(1000);
-                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text.ToString());
+                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text);
                                     Thread.Sleep(1000);
                                     var first_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
 
@@ -354,10 +354,10 @@ namespace WeldeZa
                                     Thread.Sleep(1000);
                                     var last_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
                                     Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtBarcode")).SendKeys(last_7_barcode);
-                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                    string UpdateUrl = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
                                                        tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
-                                    string webDataDCP = wc.DownloadString(GetDCPID);
+                                    wc.DownloadString(UpdateUrl);
 
 
                                     #endregion
@@ -617,9 +617,9 @@ namespace WeldeZa
                                     {
                                         try
                                         {
-                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text.ToString());
+                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text);
                                         }
-                                        catch (Exception co)
+                                        catch
                                         {
                                             Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys("-Select-");
                                         }
@@ -666,7 +666,7 @@ namespace WeldeZa
                                         select_element.SelectByText("-Select-", false);
                                     }
                                     Thread.Sleep(1000);
-                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text.ToString());
+                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text);
                                     Thread.Sleep(1000);
                                     var first_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
 
@@ -681,10 +681,10 @@ namespace WeldeZa
 
                                     var last_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
                                     Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtBarcode")).SendKeys(last_7_barcode);
-                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                    string UpdateUrl = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
                                                        tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
-                                    string webDataDCP = wc.DownloadString(GetDCPID);
+                                    wc.DownloadString(UpdateUrl);
 
 
                                     #endregion
@@ -945,9 +945,9 @@ namespace WeldeZa
                                     {
                                         try
                                         {
-                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text.ToString());
+                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text);
                                         }
-                                        catch (Exception co)
+                                        catch
                                         {
                                             Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys("-Select-");
                                         }
@@ -996,7 +996,7 @@ namespace WeldeZa
                                         select_element.SelectByText("-Select-", false);
                                     }
                                     Thread.Sleep(1000);
-                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text.ToString());
+                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text);
                                     Thread.Sleep(1000);
                                     var first_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
 
@@ -1010,10 +1010,10 @@ namespace WeldeZa
                                     Thread.Sleep(1000);
                                     var last_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
                                     Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtBarcode")).SendKeys(last_7_barcode);
-                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                    string UpdateUrl = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
                                                        tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
-                                    string webDataDCP = wc.DownloadString(GetDCPID);
+                                    wc.DownloadString(UpdateUrl);
                                     #endregion
 
 
@@ -1271,9 +1271,9 @@ namespace WeldeZa
                                     {
                                         try
                                         {
-                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text.ToString());
+                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text);
                                         }
-                                        catch (Exception co)
+                                        catch
                                         {
                                             Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys("-Select-");
                                         }
@@ -1320,7 +1320,7 @@ namespace WeldeZa
                                         select_element.SelectByText("-Select-", false);
                                     }
                                     Thread.Sleep(1000);
-                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text.ToString());
+                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text);
                                     Thread.Sleep(1000);
                                     var first_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
 
@@ -1335,10 +1335,10 @@ namespace WeldeZa
 
                                     var last_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
                                     Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtBarcode")).SendKeys(last_7_barcode);
-                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                    string UpdateUrl = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
                                                        tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
-                                    string webDataDCP = wc.DownloadString(GetDCPID);
+                                    wc.DownloadString(UpdateUrl);
                                     #endregion
                                 }
                             }
@@ -1541,15 +1541,15 @@ namespace WeldeZa
                                     {
                                         try
                                         {
-                                            Driver.FindElement(By.Id("ctl00_ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text.ToString());
+                                            Driver.FindElement(By.Id("ctl00_ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text);
                                         }
-                                        catch (Exception co)
+                                        catch
                                         {
                                             Driver.FindElement(By.Id("ctl00_ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys("-Select-");
                                         }
                                     }
                                     Thread.Sleep(1000);
-                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text.ToString());
+                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text);
                                     Thread.Sleep(1200);
                                     var first_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
 
@@ -1579,10 +1579,10 @@ namespace WeldeZa
                                         Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtTotalDistance")).SendKeys(listResult[0].GDCP_Kilometer.ToString());
                                     }
                                     catch { }
-                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                    string UpdateUrl = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
                                                        tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
-                                    string webDataDCP = wc.DownloadString(GetDCPID);
+                                    wc.DownloadString(UpdateUrl);
 
                                     #endregion
                                 }
@@ -1769,15 +1769,15 @@ namespace WeldeZa
                                     {
                                         try
                                         {
-                                            Driver.FindElement(By.Id("ctl00_ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text.ToString());
+                                            Driver.FindElement(By.Id("ctl00_ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text);
                                         }
-                                        catch (Exception co)
+                                        catch
                                         {
                                             Driver.FindElement(By.Id("ctl00_ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys("-Select-");
                                         }
                                     }
                                     Thread.Sleep(1000);
-                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text.ToString());
+                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text);
                                     Thread.Sleep(1200);
                                     var first_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
 
@@ -1807,10 +1807,10 @@ namespace WeldeZa
                                         Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtTotalDistance")).SendKeys(listResult[0].GDCP_Kilometer.ToString());
                                     }
                                     catch { }
-                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                    string UpdateUrl = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
                                                        tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
-                                    string webDataDCP = wc.DownloadString(GetDCPID);
+                                    wc.DownloadString(UpdateUrl);
 
                                     #endregion
                                 }
@@ -1995,15 +1995,15 @@ namespace WeldeZa
                                     {
                                         try
                                         {
-                                            Driver.FindElement(By.Id("ctl00_ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text.ToString());
+                                            Driver.FindElement(By.Id("ctl00_ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text);
                                         }
-                                        catch (Exception co)
+                                        catch
                                         {
                                             Driver.FindElement(By.Id("ctl00_ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys("-Select-");
                                         }
                                     }
                                     Thread.Sleep(1000);
-                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text.ToString());
+                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text);
                                     Thread.Sleep(1200);
                                     var first_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
 
@@ -2033,10 +2033,10 @@ namespace WeldeZa
                                         Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtTotalDistance")).SendKeys(listResult[0].GDCP_Kilometer.ToString());
                                     }
                                     catch { }
-                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                    string UpdateUrl = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
                                                        tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
-                                    string webDataDCP = wc.DownloadString(GetDCPID);
+                                    wc.DownloadString(UpdateUrl);
 
                                     #endregion
                                 }
@@ -2221,15 +2221,15 @@ namespace WeldeZa
                                     {
                                         try
                                         {
-                                            Driver.FindElement(By.Id("ctl00_ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text.ToString());
+                                            Driver.FindElement(By.Id("ctl00_ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text);
                                         }
-                                        catch (Exception co)
+                                        catch
                                         {
                                             Driver.FindElement(By.Id("ctl00_ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys("-Select-");
                                         }
                                     }
                                     Thread.Sleep(1000);
-                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text.ToString());
+                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text);
                                     Thread.Sleep(1200);
                                     var first_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
 
@@ -2259,10 +2259,10 @@ namespace WeldeZa
                                         Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtTotalDistance")).SendKeys(listResult[0].GDCP_Kilometer.ToString());
                                     }
                                     catch { }
-                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                    string UpdateUrl = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
                                                        tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
-                                    string webDataDCP = wc.DownloadString(GetDCPID);
+                                    wc.DownloadString(UpdateUrl);
                                     #endregion
                                 }
                             }
@@ -2382,9 +2382,9 @@ namespace WeldeZa
                                     {
                                         try
                                         {
-                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text.ToString());
+                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text);
                                         }
-                                        catch (Exception co)
+                                        catch
                                         {
                                             Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys("-Select-");
                                         }
@@ -2406,9 +2406,9 @@ namespace WeldeZa
                                     {
                                         try
                                         {
-                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text.ToString());
+                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text);
                                         }
-                                        catch (Exception co)
+                                        catch
                                         {
                                             Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys("-Select-");
                                         }
@@ -2435,7 +2435,7 @@ namespace WeldeZa
                                         select_element.SelectByText("-Select-", false);
                                     }
                                     Thread.Sleep(1000);
-                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text.ToString());
+                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text);
                                     Thread.Sleep(1000);
                                     var first_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
 
@@ -2450,10 +2450,10 @@ namespace WeldeZa
 
                                     var last_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
                                     Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtBarcode")).SendKeys(last_7_barcode);
-                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                    string UpdateUrl = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
                                                        tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
-                                    string webDataDCP = wc.DownloadString(GetDCPID);
+                                    wc.DownloadString(UpdateUrl);
 
 
                                     #endregion
@@ -2556,9 +2556,9 @@ namespace WeldeZa
                                     {
                                         try
                                         {
-                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text.ToString());
+                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text);
                                         }
-                                        catch (Exception co)
+                                        catch
                                         {
                                             Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys("-Select-");
                                         }
@@ -2579,9 +2579,9 @@ namespace WeldeZa
                                     {
                                         try
                                         {
-                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text.ToString());
+                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text);
                                         }
-                                        catch (Exception co)
+                                        catch
                                         {
                                             Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys("-Select-");
                                         }
@@ -2608,7 +2608,7 @@ namespace WeldeZa
                                         select_element.SelectByText("-Select-", false);
                                     }
                                     Thread.Sleep(1000);
-                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text.ToString());
+                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text);
                                     Thread.Sleep(1000);
                                     var first_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
 
@@ -2623,10 +2623,10 @@ namespace WeldeZa
 
                                     var last_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
                                     Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtBarcode")).SendKeys(last_7_barcode);
-                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                    string UpdateUrl = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
                                                        tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
-                                    string webDataDCP = wc.DownloadString(GetDCPID);
+                                    wc.DownloadString(UpdateUrl);
 
 
                                     #endregion
@@ -2728,9 +2728,9 @@ namespace WeldeZa
                                     {
                                         try
                                         {
-                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text.ToString());
+                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text);
                                         }
-                                        catch (Exception co)
+                                        catch
                                         {
                                             Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys("-Select-");
                                         }
@@ -2751,9 +2751,9 @@ namespace WeldeZa
                                     {
                                         try
                                         {
-                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text.ToString());
+                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text);
                                         }
-                                        catch (Exception co)
+                                        catch
                                         {
                                             Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys("-Select-");
                                         }
@@ -2780,7 +2780,7 @@ namespace WeldeZa
                                         select_element.SelectByText("-Select-", false);
                                     }
                                     Thread.Sleep(1000);
-                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text.ToString());
+                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text);
                                     Thread.Sleep(1000);
                                     var first_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
 
@@ -2794,10 +2794,10 @@ namespace WeldeZa
                                     Thread.Sleep(1000);
                                     var last_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
                                     Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtBarcode")).SendKeys(last_7_barcode);
-                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                    string UpdateUrl = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
                                                        tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
-                                    string webDataDCP = wc.DownloadString(GetDCPID);
+                                    wc.DownloadString(UpdateUrl);
                                     #endregion
 
 
@@ -2898,9 +2898,9 @@ namespace WeldeZa
                                     {
                                         try
                                         {
-                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text.ToString());
+                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text);
                                         }
-                                        catch (Exception co)
+                                        catch
                                         {
                                             Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys("-Select-");
                                         }
@@ -2921,9 +2921,9 @@ namespace WeldeZa
                                     {
                                         try
                                         {
-                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text.ToString());
+                                            Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys(tb_Weighbridge.Text);
                                         }
-                                        catch (Exception co)
+                                        catch
                                         {
                                             Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlWeighBridge")).SendKeys("-Select-");
                                         }
@@ -2950,7 +2950,7 @@ namespace WeldeZa
                                         select_element.SelectByText("-Select-", false);
                                     }
                                     Thread.Sleep(1000);
-                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text.ToString());
+                                    Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_ddlBarcodeRange")).SendKeys(tb_SspRange.Text);
                                     Thread.Sleep(1000);
                                     var first_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
 
@@ -2964,10 +2964,10 @@ namespace WeldeZa
                                     Thread.Sleep(1000);
                                     var last_7_barcode = Convert.ToDecimal(listResult[0].GDCP_SSPNo).ToString("0000000");
                                     Driver.FindElement(By.Id("ContentPlaceHolder1_cnt_txtBarcode")).SendKeys(last_7_barcode);
-                                    string GetDCPID = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
+                                    string UpdateUrl = tb_ApiAddress.Text + "/api/GetGovRoyaltyData.ashx?apiname=Update&USERNAME=" +
                                                        tb_ApiUserName.Text + "&PASSWORD=" + tb_ApiPassword.Text + "&AUTHPASSWORD=" + tb_ApiAuthPassword.Text +
                                                        "&LeaId=" + tb_LeaseId.Text + "&Type=" + comboBox3.SelectedItem.ToString() + "&Id=" + listResult[0].GDCP_Id.ToString();
-                                    string webDataDCP = wc.DownloadString(GetDCPID);
+                                    wc.DownloadString(UpdateUrl);
                                     #endregion
                                 }
                             }
@@ -2985,7 +2985,7 @@ namespace WeldeZa
             catch (Exception ex)
             {
                 l_ErrorMsg.Visible = true;
-                l_ErrorMsg.Text = ex.Message.ToString();
+                l_ErrorMsg.Text = ex.Message;
                 timer1.Enabled = false;
             }
         }
